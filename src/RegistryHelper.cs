@@ -32,7 +32,7 @@ namespace TextMemoTool
                 mKey.CreateSubKey(
                     strKeyName,
                     RegistryKeyPermissionCheck.ReadWriteSubTree
-                    );
+                    ).Close();
             }
             // Reopened from Registry.CurrentUser rather than mKey, because mKey may already point
             // at the subkey after an earlier call; reopening with write access lets SetValue work.

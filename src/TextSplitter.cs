@@ -71,11 +71,14 @@ namespace TextMemoTool {
           case '?':
           case '\t':
           case ' ':
-            // '.', '!' and '?' stay on the word they end; all these chars also go into the pending
-            // space.
+            // '.', '!' and '?' stay on the word they end, stacked ones ("...", "?!") too; the last
+            // of them and all other chars here also go into the pending space.
             if(word != "") {
-              if(str[i] == '.' || str[i] == '!' || str[i] == '?')
+              if(str[i] == '.' || str[i] == '!' || str[i] == '?') {
                 word += str[i];
+                while(i + 1 < str.Length && (str[i + 1] == '.' || str[i + 1] == '!' || str[i + 1] == '?'))
+                  word += str[++i];
+              }
               line.addWord(new TextWord(word, sentenceCounter, options));
               word = "";
             }
