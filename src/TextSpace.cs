@@ -11,7 +11,7 @@ namespace TextMemoTool {
     }
 
     public TextSpace(string text, WordOptions someOptions = null) {
-      var suspect = 7;
+      var marginReduction = 7;
 
       this.text = text;
       this.options = someOptions;
@@ -28,7 +28,7 @@ namespace TextMemoTool {
         size.Width -= charSize.Width;
       } else {
         // Margins of 5 all round give width 5+5-7+10 = 13 and height 3.
-        size = new SizeF(this.options.Margin.Left + this.options.Margin.Right - suspect, this.options.Margin.Top + this.options.Margin.Bottom - suspect);
+        size = new SizeF(this.options.Margin.Left + this.options.Margin.Right - marginReduction, this.options.Margin.Top + this.options.Margin.Bottom - marginReduction);
       }
       size.Width += this.options.Margin.Left + this.options.Margin.Right;
     }

@@ -74,9 +74,9 @@ namespace TextMemoTool
         /// </summary>
         public override void Draw(Graphics g, PointF point)
         {
-            int fixer = 4;
+            int drawOffset = 4;
 
-            screenRect = new RectangleF(point.X - fixer, point.Y - fixer, size.Width - fixer, size.Height);
+            screenRect = new RectangleF(point.X - drawOffset, point.Y - drawOffset, size.Width - drawOffset, size.Height);
             // No box in difficult mode. Text shows only when ShowText is set and the word is
             // Visible, unless AllIn overrides the hiding.
             if (this.ShowBox && !Config.Difficult)
@@ -87,7 +87,7 @@ namespace TextMemoTool
             {
                 if (Config.AllIn || Visible)
                 {
-                    g.DrawString(text, options.Font, options.ForeBrush, new PointF(point.X - fixer, point.Y - fixer));
+                    g.DrawString(text, options.Font, options.ForeBrush, new PointF(point.X - drawOffset, point.Y - drawOffset));
                 }
             }
             
