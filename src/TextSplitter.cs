@@ -18,8 +18,7 @@ namespace TextMemoTool {
       }
       float y = 10;
       if (options != null && options.Graphics != null) {
-        var word1 = new TextWord("Pq", 0, options);
-        y = word1.Size.Height; // hoehe vom Zeilenabstand
+        y = new TextWord("Pq", 0, options).Size.Height; // hoehe vom Zeilenabstand
       }
       TextLine line = new TextLine(wordPadding, y);
       string word = "";

@@ -131,7 +131,6 @@ namespace TextMemoTool {
       backColor = Color.White;
 
       // unveraenderte farben von normal gesetzt...
-      var color = Settings.Default.BackColor;
       boxBackColor = Settings.Default.BackColor;
 
       boxBackColor = Color.LightSteelBlue;
